@@ -1,4 +1,5 @@
 using PELBENEX.BL;
+using System.Drawing;
 using System.Windows.Forms;
 using ZXing;
 using ZXing.Common;
@@ -24,7 +25,9 @@ namespace PELBENEX.Win
                 Format = BarcodeFormat.CODE_128,
                 Options = new EncodingOptions { Width = picBarcode.Width, Height = picBarcode.Height }
             };
-            picBarcode.Image = writer.Write(_boxId.ToString());
+            // Se copia a un mapa de bits de 32 bpp: Mono no dibuja en pantalla el de 24 bpp que crea ZXing.
+            using (Bitmap barcode = writer.Write(_boxId.ToString()))
+                picBarcode.Image = new Bitmap(barcode);
         }
 
         private void btnBack_Click(object sender, System.EventArgs e)

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PELBENEX.BL;
-using PELBENEX.DA;
 using Xunit;
 using ZXing;
 
@@ -14,11 +13,6 @@ namespace PELBENEX.Win.Tests
         // db/schema.sql seeds "Caja 1" (Id 1) holding "Folder A" (Id 2).
         public const int Caja1 = 1;
         public const int FolderA = 2;
-
-        public static void LogIn()
-        {
-            General.User = new UserBL().GetUserByCredentials("operador", "pelbenex");
-        }
 
         private static void Open(ContainerForm form, string child)
         {
@@ -54,7 +48,7 @@ namespace PELBENEX.Win.Tests
         {
             Ui.Run(() =>
             {
-                LogIn();
+                Ui.LogIn();
                 Open(Ui.Show(new ContainerForm(0)), "Caja 1");
                 Open(Ui.Current<ContainerForm>(), "Folder A");
                 Assert.Equal("Caja 1 > Folder A", Ui.Get<Label>(Ui.Current<ContainerForm>(), "lblBreadcrumb").Text);
@@ -75,7 +69,7 @@ namespace PELBENEX.Win.Tests
         {
             Ui.Run(() =>
             {
-                LogIn();
+                Ui.LogIn();
                 Ui.Click(Ui.Show(new ScanForm(FolderA)), "btnBack");
                 Assert.Empty(Application.OpenForms.OfType<ScanForm>());
                 Assert.Equal("Caja 1 > Folder A", Ui.Get<Label>(Ui.Current<ContainerForm>(), "lblBreadcrumb").Text);
@@ -87,7 +81,7 @@ namespace PELBENEX.Win.Tests
         {
             Ui.Run(() =>
             {
-                LogIn();
+                Ui.LogIn();
                 ScanForm missing = Ui.Show(new ScanForm(999));
                 Ui.Click(missing, "btnCloseBox");
                 Assert.Equal(new[] { "No se pudo encontrar la caja de nivel superior para cerrar." }, Ui.Messages);
@@ -108,7 +102,7 @@ namespace PELBENEX.Win.Tests
         {
             Ui.Run(() =>
             {
-                LogIn();
+                Ui.LogIn();
                 Ui.Click(Ui.Show(new ScanForm(FolderA)), "btnLogout");
                 Assert.Null(General.User);
                 Login login = Ui.Current<Login>();

@@ -23,7 +23,7 @@ namespace PELBENEX.Win.Tests
             General.PDFsPath = Path.Combine(_root, "pdf");
             General.BlankPageDiscardEnabled = true;
             Environment.SetEnvironmentVariable("SCANNER_PAGES", _pages);
-            FormsTests.LogIn();
+            Ui.LogIn();
             using (pelbenexEntities db = new pelbenexEntities())
                 db.Database.ExecuteSqlRaw("TRUNCATE \"DocumentTags\", \"Logs\", \"Documents\" RESTART IDENTITY");
         }

@@ -74,6 +74,12 @@ namespace PELBENEX.Win.Tests
             }
         }
 
+        /// <summary>Logs in the user that db/schema.sql seeds.</summary>
+        public static void LogIn()
+        {
+            General.User = new PELBENEX.BL.UserBL().GetUserByCredentials("operador", "pelbenex");
+        }
+
         public static T Show<T>(T form) where T : Form
         {
             form.Show();
