@@ -67,10 +67,11 @@ namespace PELBENEX.Win.Tests
                 return query(db);
         }
 
-        private static bool HasColour(string png)
+        /// <summary>The distinct colours of a stored page, from its top left pixel on.</summary>
+        private static int[] Colours(string png)
         {
             using (Bitmap image = new Bitmap(png))
-                return Enumerable.Range(0, image.Height).Any(y => image.GetPixel(0, y).ToArgb() == Color.Red.ToArgb());
+                return Enumerable.Range(0, image.Width * image.Height).Select(i => image.GetPixel(i % image.Width, i / image.Width).ToArgb()).Distinct().ToArray();
         }
 
         [Fact]
@@ -96,7 +97,7 @@ namespace PELBENEX.Win.Tests
             Assert.All(documents, d =>
             {
                 Assert.Equal(("Acta", FormsTests.FolderA, (int?)10), (d.UserFilename, d.HierarchyId, d.UnidadAdministrativaId));
-                Assert.False(HasColour(Path.Combine(Folder(General.ImagesPath), d.Filename + ".png")));
+                Assert.Equal(new[] { Color.Black.ToArgb(), Color.White.ToArgb() }, Colours(Path.Combine(Folder(General.ImagesPath), d.Filename + ".png")));
                 Assert.Equal(new[] { "a", "", "b" }, Query(db => db.DocumentTags.Where(t => t.DocumentId == d.Id).OrderBy(t => t.Id).Select(t => t.Tag).ToList()));
             });
             var landscape = documents.Select(d =>
@@ -126,7 +127,7 @@ namespace PELBENEX.Win.Tests
             Assert.All(documents.Where(d => d != merged), page =>
             {
                 Assert.False(File.Exists(Path.Combine(Folder(General.PDFsPath), page.Filename + ".pdf")));
-                Assert.True(HasColour(Path.Combine(Folder(General.ImagesPath), page.Filename + ".png")));
+                Assert.Contains(Color.Red.ToArgb(), Colours(Path.Combine(Folder(General.ImagesPath), page.Filename + ".png")));
             });
             using (PdfReader reader = new PdfReader(Path.Combine(Folder(General.PDFsPath), merged.Filename + ".pdf")))
                 Assert.Equal(new[] { false, true, false }, Enumerable.Range(1, reader.NumberOfPages).Select(i => reader.GetPageSizeWithRotation(i).Width > reader.GetPageSizeWithRotation(i).Height));
