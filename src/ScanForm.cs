@@ -83,7 +83,7 @@ namespace PELBENEX.Win
                     // has already been logged and nothing more is done.
                     try
                     {
-                        this.Invoke((System.Delegate)new MethodInvoker(() =>
+                        this.Invoke(new MethodInvoker(() =>
                         {
                             System.Windows.Forms.MessageBox.Show("Problema con el escáner, de aviso a Sistemas.", "Error de Escaneo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         }));
@@ -123,7 +123,7 @@ namespace PELBENEX.Win
                 {
                     _discardedBlankCount++;
                     LogBL.AddLog("DESCARTAR PAGINA EN BLANCO", General.User.Id, 0, "Página descartada por estar >= " + (General.BlankPageBlankRatio * 100).ToString("0.#") + "% en blanco.");
-                    this.Invoke((System.Delegate)new MethodInvoker(() =>
+                    this.Invoke(new MethodInvoker(() =>
                     {
                         lblScannedCount.Text = _scannedDocumentsCount.ToString() + " (" + _discardedBlankCount.ToString() + " en blanco descartadas)";
                     }));
@@ -189,7 +189,7 @@ namespace PELBENEX.Win
                 string tagsText = null;
                 // The tags text is read on the UI thread on every page, so an edit made during a
                 // batch applies to the pages that follow it.
-                this.Invoke((System.Delegate)new MethodInvoker(() =>
+                this.Invoke(new MethodInvoker(() =>
                 {
                     tagsText = txtTags.Text;
                 }));
@@ -204,7 +204,7 @@ namespace PELBENEX.Win
                 LogBL.AddLog("NUEVO DOCUMENTO", General.User.Id, addedDocument.Id, "");
                 _scannedDocumentsCount++;
 
-                this.Invoke((System.Delegate)new MethodInvoker(() =>
+                this.Invoke(new MethodInvoker(() =>
                 {
                     lblScannedCount.Text = _discardedBlankCount > 0
                         ? (_scannedDocumentsCount.ToString() + " (" + _discardedBlankCount.ToString() + " en blanco descartadas)")
@@ -330,7 +330,7 @@ namespace PELBENEX.Win
                 PlatformInfo.Current.Log.Info("Source disabled event on thread " + System.Threading.Thread.CurrentThread.ManagedThreadId);
                 // Re-enabling the button and closing the source touch the UI, so they run on the
                 // UI thread before any merge is attempted.
-                this.Invoke((System.Delegate)new MethodInvoker(() =>
+                this.Invoke(new MethodInvoker(() =>
                 {
                     btnScanDocuments.Enabled = true;
                     _twain.DefaultSource.Close();
@@ -346,7 +346,7 @@ namespace PELBENEX.Win
                     catch (System.Exception mergeEx)
                     {
                         LogScanError(mergeEx);
-                        this.Invoke((System.Delegate)new MethodInvoker(() =>
+                        this.Invoke(new MethodInvoker(() =>
                         {
                             System.Windows.Forms.MessageBox.Show("Las páginas se escanearon correctamente, pero falló la unión en un solo PDF: " + mergeEx.Message, "Unión PDF", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         }));
