@@ -45,7 +45,7 @@ namespace PELBENEX.Win
             TWIdentity appId = TWIdentity.CreateFromAssembly(DataGroups.Image, System.Reflection.Assembly.GetExecutingAssembly());
             _twain = new TwainSession(appId);
             _twain.StateChanged += TwainSession_StateChanged;
-            _twain.TransferError += (s, evTE) =>
+            _twain.TransferError += (s, ev) =>
             {
                 PlatformInfo.Current.Log.Info("Got xfer error on thread " + System.Threading.Thread.CurrentThread.ManagedThreadId);
             };
@@ -100,9 +100,9 @@ namespace PELBENEX.Win
                 _twain.SynchronizationContext = System.Threading.SynchronizationContext.Current; // Must be set before Open!
                 _twain.Open();
             }
-            catch (TwainException tt)
+            catch (TwainException ex)
             {
-                System.Windows.Forms.MessageBox.Show("Error al inicializar TWAIN: " + tt.Message, "Error TWAIN", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show("Error al inicializar TWAIN: " + ex.Message, "Error TWAIN", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 btnScanDocuments.Enabled = false;
             }
         }
@@ -266,12 +266,12 @@ namespace PELBENEX.Win
                             // A 24bpp GDI+ bitmap stores each pixel in blue, green, red order.
                             int p = rowOffset + (x * 3);
                             byte b = rgb[p];
-                            byte gg = rgb[p + 1];
+                            byte g = rgb[p + 1];
                             byte r = rgb[p + 2];
                             sampled++;
 
                             // Un píxel cuenta como blanco si cada canal está dentro de la tolerancia respecto a 255.
-                            if (255 - r <= blankTolerance && 255 - gg <= blankTolerance && 255 - b <= blankTolerance)
+                            if (255 - r <= blankTolerance && 255 - g <= blankTolerance && 255 - b <= blankTolerance)
                                 blankSampled++;
                         }
                     }
@@ -427,11 +427,11 @@ namespace PELBENEX.Win
                 // to it.
                 db.SaveChanges();
 
-                foreach (var s in documentsOrdered)
+                foreach (var page in documentsOrdered)
                 {
-                    s.MergedIntoDocumentId = mergedDoc.Id;
-                    s.LastUpdated = System.DateTime.Now;
-                    s.LastUpdatedBy = General.User.Id;
+                    page.MergedIntoDocumentId = mergedDoc.Id;
+                    page.LastUpdated = System.DateTime.Now;
+                    page.LastUpdatedBy = General.User.Id;
                 }
 
                 db.SaveChanges();
