@@ -15,7 +15,6 @@ namespace PELBENEX.Win
 {
     public partial class ScanForm : Form
     {
-        private List<Image> scannedImages = new List<Image>();
         private int _consecutive = 1;
         private string _userFilename = "";
         private int _currentHierarchyId;
@@ -155,7 +154,7 @@ namespace PELBENEX.Win
                     // points on each side, which is why the image is fitted into the page size
                     // minus 20. For portrait A4 (595 x 842 points) that leaves 575 x 822.
                     iTextSharp.text.Document document = new iTextSharp.text.Document(img.Width > img.Height ? PageSize.A4.Rotate() : PageSize.A4, 10, 10, 10, 10);
-                    iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, fs);
+                    PdfWriter.GetInstance(document, fs);
                     document.Open();
 
                     // The PDF embeds the PNG from disk, so the image must be saved before this
