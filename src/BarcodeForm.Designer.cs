@@ -40,7 +40,7 @@ namespace PELBENEX.Win
             // 
             this.lblBreadcrumb.AutoSize = true;
             this.lblBreadcrumb.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBreadcrumb.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.lblBreadcrumb.ForeColor = System.Drawing.Color.White;
             this.lblBreadcrumb.Location = new System.Drawing.Point(200, 20);
             this.lblBreadcrumb.Name = "lblBreadcrumb";
             this.lblBreadcrumb.Text = "Caja";
@@ -49,14 +49,14 @@ namespace PELBENEX.Win
             // 
             this.lblAppName.AutoSize = true;
             this.lblAppName.Font = new System.Drawing.Font("Segoe UI", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblAppName.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.lblAppName.ForeColor = System.Drawing.Color.White;
             this.lblAppName.Location = new System.Drawing.Point(20, 15);
             this.lblAppName.Name = "lblAppName";
             this.lblAppName.Text = "PELBENEX - Windows";
             // 
             // picBarcode
             // 
-            this.picBarcode.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.picBarcode.BackColor = System.Drawing.Color.White;
             this.picBarcode.Location = new System.Drawing.Point(100, 100);
             this.picBarcode.Name = "picBarcode";
             this.picBarcode.Size = new System.Drawing.Size(500, 200);
@@ -78,7 +78,7 @@ namespace PELBENEX.Win
             this.btnBack.FlatAppearance.BorderSize = 0;
             this.btnBack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnBack.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnBack.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.btnBack.ForeColor = System.Drawing.Color.White;
             this.btnBack.Location = new System.Drawing.Point(20, 10);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(150, 40);

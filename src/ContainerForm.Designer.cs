@@ -45,7 +45,7 @@ namespace PELBENEX.Win
             // 
             this.lblBreadcrumb.AutoSize = true;
             this.lblBreadcrumb.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBreadcrumb.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.lblBreadcrumb.ForeColor = System.Drawing.Color.White;
             this.lblBreadcrumb.Location = new System.Drawing.Point(200, 20);
             this.lblBreadcrumb.Name = "lblBreadcrumb";
             this.lblBreadcrumb.Text = "Caja > Folder";
@@ -55,7 +55,7 @@ namespace PELBENEX.Win
             this.lblLoggedInUser.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblLoggedInUser.AutoSize = true;
             this.lblLoggedInUser.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblLoggedInUser.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.lblLoggedInUser.ForeColor = System.Drawing.Color.White;
             this.lblLoggedInUser.Location = new System.Drawing.Point(650, 20);
             this.lblLoggedInUser.Name = "lblLoggedInUser";
             this.lblLoggedInUser.Text = "Usuario: [___]";
@@ -64,7 +64,7 @@ namespace PELBENEX.Win
             // 
             this.lblAppName.AutoSize = true;
             this.lblAppName.Font = new System.Drawing.Font("Segoe UI", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblAppName.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.lblAppName.ForeColor = System.Drawing.Color.White;
             this.lblAppName.Location = new System.Drawing.Point(20, 15);
             this.lblAppName.Name = "lblAppName";
             this.lblAppName.Text = "PELBENEX - Windows";
@@ -93,7 +93,7 @@ namespace PELBENEX.Win
             this.btnOpen.FlatAppearance.BorderSize = 0;
             this.btnOpen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnOpen.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnOpen.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.btnOpen.ForeColor = System.Drawing.Color.White;
             this.btnOpen.Location = new System.Drawing.Point(650, 20);
             this.btnOpen.Name = "btnOpen";
             this.btnOpen.Size = new System.Drawing.Size(300, 40);
@@ -108,7 +108,7 @@ namespace PELBENEX.Win
             this.btnScanDocuments.FlatAppearance.BorderSize = 0;
             this.btnScanDocuments.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnScanDocuments.Font = new System.Drawing.Font("Segoe UI", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnScanDocuments.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.btnScanDocuments.ForeColor = System.Drawing.Color.White;
             this.btnScanDocuments.Location = new System.Drawing.Point(650, 80);
             this.btnScanDocuments.Name = "btnScanDocuments";
             this.btnScanDocuments.Size = new System.Drawing.Size(300, 60);
@@ -132,7 +132,7 @@ namespace PELBENEX.Win
             this.btnBack.FlatAppearance.BorderSize = 0;
             this.btnBack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnBack.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnBack.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.btnBack.ForeColor = System.Drawing.Color.White;
             this.btnBack.Location = new System.Drawing.Point(20, 10);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(150, 40);

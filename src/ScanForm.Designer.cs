@@ -58,7 +58,7 @@ namespace PELBENEX.Win
             // 
             this.lblBreadcrumb.AutoSize = true;
             this.lblBreadcrumb.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBreadcrumb.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.lblBreadcrumb.ForeColor = System.Drawing.Color.White;
             this.lblBreadcrumb.Location = new System.Drawing.Point(200, 20);
             this.lblBreadcrumb.Name = "lblBreadcrumb";
             this.lblBreadcrumb.Size = new System.Drawing.Size(103, 21);
@@ -72,7 +72,7 @@ namespace PELBENEX.Win
             this.btnLogout.FlatAppearance.BorderSize = 0;
             this.btnLogout.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnLogout.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnLogout.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.btnLogout.ForeColor = System.Drawing.Color.White;
             this.btnLogout.Location = new System.Drawing.Point(870, 15);
             this.btnLogout.Name = "btnLogout";
             this.btnLogout.Size = new System.Drawing.Size(110, 30);
@@ -86,7 +86,7 @@ namespace PELBENEX.Win
             this.lblLoggedInUser.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblLoggedInUser.AutoSize = true;
             this.lblLoggedInUser.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblLoggedInUser.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.lblLoggedInUser.ForeColor = System.Drawing.Color.White;
             this.lblLoggedInUser.Location = new System.Drawing.Point(650, 20);
             this.lblLoggedInUser.Name = "lblLoggedInUser";
             this.lblLoggedInUser.Size = new System.Drawing.Size(102, 21);
@@ -97,7 +97,7 @@ namespace PELBENEX.Win
             // 
             this.lblAppName.AutoSize = true;
             this.lblAppName.Font = new System.Drawing.Font("Segoe UI", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblAppName.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.lblAppName.ForeColor = System.Drawing.Color.White;
             this.lblAppName.Location = new System.Drawing.Point(20, 15);
             this.lblAppName.Name = "lblAppName";
             this.lblAppName.Size = new System.Drawing.Size(160, 30);
@@ -223,7 +223,7 @@ namespace PELBENEX.Win
             this.btnScanDocuments.FlatAppearance.BorderSize = 0;
             this.btnScanDocuments.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnScanDocuments.Font = new System.Drawing.Font("Segoe UI", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnScanDocuments.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.btnScanDocuments.ForeColor = System.Drawing.Color.White;
             this.btnScanDocuments.Location = new System.Drawing.Point(350, 290);
             this.btnScanDocuments.Name = "btnScanDocuments";
             this.btnScanDocuments.Size = new System.Drawing.Size(300, 60);
@@ -249,7 +249,7 @@ namespace PELBENEX.Win
             this.btnCloseBox.FlatAppearance.BorderSize = 0;
             this.btnCloseBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCloseBox.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCloseBox.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.btnCloseBox.ForeColor = System.Drawing.Color.White;
             this.btnCloseBox.Location = new System.Drawing.Point(200, 10);
             this.btnCloseBox.Name = "btnCloseBox";
             this.btnCloseBox.Size = new System.Drawing.Size(150, 40);
@@ -264,7 +264,7 @@ namespace PELBENEX.Win
             this.btnBack.FlatAppearance.BorderSize = 0;
             this.btnBack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnBack.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnBack.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            this.btnBack.ForeColor = System.Drawing.Color.White;
             this.btnBack.Location = new System.Drawing.Point(20, 10);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(150, 40);
